@@ -1,0 +1,11 @@
+/// <summary>
+/// Callbacks for the three outcomes of a video ad.
+/// </summary>
+public interface IAdEventHandler
+{
+    void OnVideoAdSuccess();
+
+    void OnVideoAdSkip();
+
+    void OnVideoAdError();
+}
