@@ -1,0 +1,6 @@
+[System.Serializable]
+public class AchievementState {
+
+    public AchievementData data;
+    public int level;
+}

@@ -1,0 +1,6 @@
+[System.Serializable]
+public class CharacterState {
+
+    public string id;
+    public int level;
+}

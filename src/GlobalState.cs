@@ -1,0 +1,5 @@
+[System.Serializable]
+public class GlobalState {
+
+    public bool restartGameOnLoad;
+}

@@ -1,0 +1,5 @@
+[System.Serializable]
+public class PrestigeRoomState {
+
+    public int level;
+}

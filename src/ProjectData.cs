@@ -1,0 +1,5 @@
+[System.Serializable]
+public class ProjectData {
+
+    public string id;
+}

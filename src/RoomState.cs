@@ -1,0 +1,6 @@
+[System.Serializable]
+public class RoomState {
+
+    public string id;
+    public int level;
+}

@@ -1,0 +1,5 @@
+[System.Serializable]
+public class TemporaryBoostState {
+
+    public string id;
+}

@@ -1,0 +1,5 @@
+[System.Serializable]
+public class TutorialState {
+
+    public TutorialStepId step;
+}
