@@ -25,6 +25,6 @@ public static class AdColony
     /// </summary>
     public static void ShowVideoAd(string zoneId)
     {
-        OnVideoFinished(IsVideoAvailable(zoneId) && viewer());
+        OnVideoFinished(viewer());
     }
 }

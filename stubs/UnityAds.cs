@@ -41,8 +41,7 @@ namespace UnityEngine.Advertisements
         /// </summary>
         public static void Show(string zoneId, ShowOptions options)
         {
-            ShowResult result = IsReady(zoneId) ? viewer() : ShowResult.Failed;
-            options.resultCallback(result);
+            options.resultCallback(viewer());
         }
     }
 }
