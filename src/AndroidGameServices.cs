@@ -32,6 +32,11 @@ public class AndroidGameServices : GameServicesBase
     public override void ReportAchievementProgress(string achievementID, float progress)
     {
         var achievement = PlayGamesPlatform.Instance.GetAchievement(achievementID);
+        // Null when not signed in or before the achievements have loaded: nothing is sent.
+        if (achievement == null)
+        {
+            return;
+        }
         // Converts a percentage to a step count, e.g. 50% of 20 total steps rounds to 10 steps.
         int numStepsToCompleteAchievement = Mathf.RoundToInt(progress / 100f * achievement.TotalSteps);
         // Only increases are sent: the increment is the difference from the current steps, and a

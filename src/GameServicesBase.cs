@@ -37,7 +37,8 @@ public abstract class GameServicesBase
             leaderboard.id = gameServicesIds.GetLeaderboardId(leaderboardName);
             leaderboard.LoadScores(result =>
             {
-                long s = leaderboard.localUserScore.value;
+                // No stored score (or a failed load) counts as 0.
+                long s = leaderboard.localUserScore != null ? leaderboard.localUserScore.value : 0;
 
                 Social.ReportScore(s + scoreDelta, gameServicesIds.GetLeaderboardId(leaderboardName), OnScoreReported);
             });

@@ -44,7 +44,7 @@ namespace GooglePlayGames
         public static PlayGamesPlatform Instance { get; private set; }
 
         private static readonly Dictionary<string, Achievement> achievements = new Dictionary<string, Achievement>();
-        private static readonly Dictionary<string, long> scores = new Dictionary<string, long>();
+        private static readonly Dictionary<string, long?> scores = new Dictionary<string, long?>();
         private readonly LocalUser user = new LocalUser();
 
         public static void AddAchievement(string id, int totalSteps)
@@ -52,9 +52,12 @@ namespace GooglePlayGames
             achievements[id] = new Achievement { id = id, TotalSteps = totalSteps };
         }
 
+        /// <summary>
+        /// Registers the leaderboard with no score stored for the player.
+        /// </summary>
         public static void AddLeaderboard(string id)
         {
-            scores[id] = 0;
+            scores[id] = null;
         }
 
         public static void InitializeInstance(PlayGamesClientConfiguration config)
@@ -73,9 +76,13 @@ namespace GooglePlayGames
             get { return user; }
         }
 
+        /// <summary>
+        /// Null when the player is not signed in or the id is unknown.
+        /// </summary>
         public Achievement GetAchievement(string id)
         {
-            return achievements[id];
+            Achievement achievement;
+            return user.authenticated && achievements.TryGetValue(id, out achievement) ? achievement : null;
         }
 
         /// <summary>
@@ -108,7 +115,7 @@ namespace GooglePlayGames
                 callback(false);
                 return;
             }
-            scores[board] = Math.Max(scores[board], score);
+            scores[board] = Math.Max(scores[board] ?? score, score);
             callback(true);
         }
 
@@ -127,7 +134,7 @@ namespace GooglePlayGames
 
         public void ShowLeaderboardUI()
         {
-            foreach (KeyValuePair<string, long> score in scores)
+            foreach (KeyValuePair<string, long?> score in scores)
             {
                 Debug.Log(score.Key + " " + score.Value);
             }
@@ -148,16 +155,21 @@ namespace GooglePlayGames
         {
             public string id { get; set; }
             public long value { get; private set; }
+            private bool hasScore;
 
+            /// <summary>
+            /// Null until a load finds a score stored for the player.
+            /// </summary>
             public IScore localUserScore
             {
-                get { return this; }
+                get { return hasScore ? this : null; }
             }
 
             public void LoadScores(Action<bool> callback)
             {
-                bool found = scores.TryGetValue(id, out long score);
-                value = score;
+                bool found = scores.TryGetValue(id, out long? score);
+                hasScore = score.HasValue;
+                value = score ?? 0;
                 callback(found);
             }
         }

@@ -6,12 +6,12 @@ using Xunit;
 
 public class GameServicesTests
 {
-    private static long StoredScore()
+    private static long? StoredScore()
     {
         ILeaderboard leaderboard = Social.CreateLeaderboard();
         leaderboard.id = new AndroidGameServicesIds().GetLeaderboardId(LeaderboardName.Leaderboard1);
         leaderboard.LoadScores(result => { });
-        return leaderboard.localUserScore.value;
+        return leaderboard.localUserScore?.value;
     }
 
     [Fact]
@@ -24,8 +24,9 @@ public class GameServicesTests
         try
         {
             manager.gameObject.SendMessage("Start");
-            long before = StoredScore();
+            long? before = StoredScore();
             GameServicesManager.AddScore(LeaderboardName.Leaderboard1, 50);
+            GameServicesManager.ReportAchievementProgress(AchievementData.AchievementName.UseBoosts, 50);
 
             Assert.False(Social.localUser.authenticated);
             Assert.True(manager.activateOnFinish.activeSelf);
@@ -42,6 +43,10 @@ public class GameServicesTests
     public void AddScoreReportsTheStoredScorePlusTheDelta()
     {
         Scene.Start();
+        PlayGamesPlatform.AddLeaderboard("YOUR_LEADERBOARD_ID_1");
+        GameServicesManager.AddScore(LeaderboardName.Leaderboard1, 50);
+        Assert.Equal(50, StoredScore());
+
         Social.ReportScore(1200, "YOUR_LEADERBOARD_ID_1", success => Assert.True(success));
 
         GameServicesManager.AddScore(LeaderboardName.Leaderboard1, 50);
