@@ -154,23 +154,24 @@ namespace GooglePlayGames
         private class Leaderboard : ILeaderboard, IScore
         {
             public string id { get; set; }
-            public long value { get; private set; }
-            private bool hasScore;
+            private long? score;
+
+            public long value
+            {
+                get { return score ?? 0; }
+            }
 
             /// <summary>
             /// Null until a load finds a score stored for the player.
             /// </summary>
             public IScore localUserScore
             {
-                get { return hasScore ? this : null; }
+                get { return score.HasValue ? this : null; }
             }
 
             public void LoadScores(Action<bool> callback)
             {
-                bool found = scores.TryGetValue(id, out long? score);
-                hasScore = score.HasValue;
-                value = score ?? 0;
-                callback(found);
+                callback(scores.TryGetValue(id, out score));
             }
         }
     }
