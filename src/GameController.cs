@@ -1,6 +1,5 @@
 using UnityEngine;
 using DerivedObjects.Utility.CustomButton.Scripts;
-using UnityEngine.Iridium;
 
 public class GameController : MonoBehaviour
 {

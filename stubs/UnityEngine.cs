@@ -226,12 +226,3 @@ namespace UnityEngine.SocialPlatforms
         double percentCompleted { get; }
     }
 }
-
-// GameController.cs names this namespace and uses none of its types. A namespace reaches another
-// assembly only through a type, so it holds one that nothing uses.
-namespace UnityEngine.Iridium
-{
-    internal static class Namespace
-    {
-    }
-}
