@@ -62,8 +62,7 @@ public class AndroidGameServicesIds : IGameServicesIds
 
     public string GetLeaderboardId(LeaderboardName leaderboardName)
     {
-        LeaderboardName enumValue = leaderboardName;
-        switch (enumValue)
+        switch (leaderboardName)
         {
             case LeaderboardName.Leaderboard1:
                 return "YOUR_LEADERBOARD_ID_1";
