@@ -47,11 +47,11 @@ public class GameServicesManager : MonoBehaviour
     /// The value given is treated as a delta added to the player's stored score, not as an absolute
     /// score.
     /// </summary>
-    public static void AddScore(LeaderboardName leaderboardName, long score)
+    public static void AddScore(LeaderboardName leaderboardName, long scoreDelta)
     {
         if (gameServices != null)
         {
-            gameServices.AddScore(leaderboardName, score);
+            gameServices.AddScore(leaderboardName, scoreDelta);
         }
     }
 
