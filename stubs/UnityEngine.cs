@@ -26,12 +26,10 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        public string name;
         private readonly List<Component> components = new List<Component>();
 
         public GameObject(string name)
         {
-            this.name = name;
             activeSelf = true;
         }
 
